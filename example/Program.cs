@@ -1,5 +1,4 @@
 using System;
-using SolvoVel.HttpConnect;
 
 namespace SolvoVel.HttpConnect.Example
 {
@@ -31,7 +30,7 @@ namespace SolvoVel.HttpConnect.Example
                 eResult = ErrorCode.E_INVALID_LICENSE_FILE;
             }
             Console.WriteLine("{0} ({1})", eResult, (int)eResult);
-            return (int)eResult == 0 ? 0 : 1;
+            return eResult == ErrorCode.OK ? 0 : 1;
         }
     }
 }
